@@ -1,0 +1,55 @@
+using System.Windows.Controls;
+using System.Windows;
+
+namespace QuadeNix.Revit.ReinforcementTools.Forms.BeamReinforcement.BeamLink;
+
+/// <summary>
+/// Interaction logic for BeamReinfConfig.xaml
+/// </summary>
+public partial class BeamReinfConfig : UserControl
+{
+    /// <summary>
+    /// 配筋方式Config选择之后引发的事件
+    /// </summary>
+    public static readonly RoutedEvent ConfigurationSelectedEvent = EventManager.RegisterRoutedEvent(nameof(ConfigurationSelected),
+       RoutingStrategy.Bubble, typeof(ConfigurationSelectedEventHandler), typeof(BeamReinfConfig));
+
+    /// <summary>
+    /// The combo box reports the user's configuration choice upward through ConfigurationSelected.
+    /// </summary>
+    public BeamReinfConfig()
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// CLR wrapper over the routed event. It bubbles, so any ancestor can listen.
+    /// </summary>
+    public event ConfigurationSelectedEventHandler ConfigurationSelected
+    {
+        add { AddHandler(ConfigurationSelectedEvent, value); }
+        remove { RemoveHandler(ConfigurationSelectedEvent, value); }
+    }
+    /// <summary>
+    /// Wired to DropDownClosed, so it fires on every close, even when the selection is unchanged.
+    /// </summary>
+    private void HandleConfigurationSelection(object sender, System.EventArgs eventArgs)
+    {
+        try
+        {
+            var comboBox = sender as ComboBox;
+
+            // Raises only when the combo box's DataContext is a RebarHostConfigVM.
+            if (comboBox is not null && comboBox.DataContext is RebarHost.ViewModel.RebarHostConfigVM configVM)
+            {
+                // With no DisplayModel selected, the Name access throws and the empty catch drops
+                // it, so nothing is raised.
+                var evnt = new Events.RebarConfigurationSelectedEventArgs(ConfigurationSelectedEvent, this, (comboBox.SelectedItem as Common.Model.DisplayModel).Name);
+                RaiseEvent(evnt);
+            }
+        }
+        catch { }
+    }
+
+    public delegate void ConfigurationSelectedEventHandler(object sender, Events.RebarConfigurationSelectedEventArgs args);
+}

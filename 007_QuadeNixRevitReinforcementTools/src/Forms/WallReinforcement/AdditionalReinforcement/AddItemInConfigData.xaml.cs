@@ -1,0 +1,56 @@
+using QuadeNix.LoggingUtility;
+using QuadeNix.Repository;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+
+namespace QuadeNix.Revit.ReinforcementTools.Forms.WallReinforcement.AdditionalReinforcement
+{
+    /// <summary>
+    /// Interaction logic for AddItemInConfigData.xaml
+    /// </summary>
+    public partial class AddItemInConfigData : UserControl
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        public AddItemInConfigData()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Both grids in the XAML use this handler. The raising row is numbered from 1, but the
+        /// loop renumbers only dg's realized rows after indices shift.
+        /// </summary>
+        private void DataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
+        {
+            e.Row.Header = (e.Row.GetIndex() + 1).ToString();
+            try
+            {
+                for (int itemCount = 0; itemCount < this.dg.Items.Count; itemCount++)
+                {
+                    // Null for rows not yet generated, which get numbered on load.
+                    var _dataGridRow = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(itemCount);
+                    if (_dataGridRow != default)
+                    {
+                        _dataGridRow.Header = (_dataGridRow.GetIndex() + 1).ToString();
+                    }
+
+                }
+            }
+            catch
+            {
+
+            }
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using QuadeNix.LoggingUtility;
+using QuadeNix.Repository;
+using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.RebarDimension;
+using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModelHybrid;
+using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModels;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+
+namespace QuadeNix.Revit.ReinforcementTools.Forms.WallReinforcement.FabricSheet
+{
+    /// <summary>
+    /// Interaction logic for AreaFabricSheetItemInConfigData.xaml
+    /// </summary>
+    public partial class AreaFabricSheetItemInConfigData : UserControl
+    {
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        public AreaFabricSheetItemInConfigData()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Row headers count from 1, so index 0 shows "1". The loop renumbers every realized row
+        /// because an insert or removal shifts the others. After an insert at the top, the row that
+        /// showed "1" sits at index 1 and gets "2".
+        /// </summary>
+        private void DataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
+        {
+            e.Row.Header = (e.Row.GetIndex() + 1).ToString();
+            try
+            {
+                for (int itemCount = 0; itemCount < this.dg.Items.Count; itemCount++)
+                {
+                    // Rows not generated under virtualization come back null and are numbered when
+                    // they load.
+                    var _dataGridRow = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(itemCount);
+                    if (_dataGridRow != default)
+                    {
+                        _dataGridRow.Header = (_dataGridRow.GetIndex() + 1).ToString();
+                    }
+
+                }
+            }
+            catch
+            {
+
+            }
+        }
+
+    }
+}

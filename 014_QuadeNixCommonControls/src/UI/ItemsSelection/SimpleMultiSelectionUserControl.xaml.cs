@@ -1,0 +1,13 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace QuadeNix.CommonControls.UI.ItemsSelection;
+
+public partial class SimpleMultiSelectionUserControl : UserControl
+{
+    public SimpleMultiSelectionUserControl()
+    {
+        // Loads the XAML; AvailableItemsDataGrid stays null until this runs.
+        InitializeComponent();
+    }
+}
