@@ -1,0 +1,9 @@
+namespace QuadeNix.Revit.FramingDimensioning.BusinessLogic.Measure.Enums
+{
+    public enum MeasurementCategory
+    {
+        Horizontal,
+        Stacked,
+        Sloped,
+    }
+}

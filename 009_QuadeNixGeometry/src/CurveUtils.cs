@@ -1,0 +1,11 @@
+using Autodesk.Revit.DB;
+
+namespace QuadeNix.Geometry;
+
+public static class CurveUtils
+{
+    public static XYZ GetEndPoint(Curve curve, int index)
+    {
+        return curve.GetEndPoint(index);
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuadeNix.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
+
+public class FaceInfo
+{
+}
