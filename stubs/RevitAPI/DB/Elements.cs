@@ -22,14 +22,14 @@ namespace Autodesk.Revit.DB
         public static bool operator !=(ElementId a, ElementId b) => !(a == b);
     }
 
-    public class Element
+    public partial class Element
     {
         public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
         public string UniqueId { get; internal set; } = Guid.NewGuid().ToString();
         public Document Document { get; internal set; }
     }
 
-    public class Document
+    public partial class Document
     {
         private readonly List<Element> _elements = new List<Element>();
 
