@@ -66,7 +66,10 @@ namespace Autodesk.Revit.DB
     }
 
     public class HostObject : Element { }
-    public class Wall : HostObject { }
+    public class Wall : HostObject
+    {
+        public WallType WallType { get; set; }
+    }
     public class Dimension : Element { }
     public class IndependentTag : Element { }
 

@@ -1,0 +1,22 @@
+// Stand-in for the host, Autodesk Revit (Autodesk.Revit.DB.Structure): rebar types and terminations.
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralType { NonStructural, Beam, Brace, Column, Footing }
+    public enum RebarStyle { Standard, StirrupTie }
+    public enum RebarTerminationOrientation { Left, Right }
+
+    public class RebarBarType : ElementType { }
+    public class RebarHookType : ElementType { }
+
+    public class BarTerminationsData
+    {
+        public BarTerminationsData(Document document) { }
+
+        public ElementId HookTypeIdAtStart { get; set; } = ElementId.InvalidElementId;
+        public ElementId HookTypeIdAtEnd { get; set; } = ElementId.InvalidElementId;
+        public RebarTerminationOrientation TerminationOrientationAtStart { get; set; }
+        public RebarTerminationOrientation TerminationOrientationAtEnd { get; set; }
+        public double TerminationRotationAngleAtStart { get; set; }
+        public double TerminationRotationAngleAtEnd { get; set; }
+    }
+}
