@@ -1,6 +1,3 @@
-using QuadeNix.CommonControls.Filtering.Implementations.RecursiveFilter.Core.Builder;
-using QuadeNix.CommonControls.Filtering.Implementations.RecursiveFilter.Definitions;
-
 using Autodesk.Revit.DB;
 
 namespace QuadeNix.CommonControls.Filtering.Implementations.RecursiveFilter.View;

@@ -1,8 +1,5 @@
 using System.Windows.Controls;
 
-using QuadeNix.CommonControls.Filtering.Implementations.RecursiveFilter.Core.Builder;
-using QuadeNix.CommonControls.Filtering.Implementations.RecursiveFilter.Definitions;
-
 using Autodesk.Revit.DB;
 
 namespace QuadeNix.CommonControls.Filtering.Implementations.RecursiveFilter.View;
