@@ -1,13 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using QuadeNix.BimCore.Services.ElementProviders;
+using QuadeNix.CommonControls.HelperClasses;
 using QuadeNix.ElementExtentions.StorageClasses;
 using QuadeNix.Geometry;
 using QuadeNix.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using QuadeNix.GeometryAnalyzer.Models;
 using QuadeNix.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality;
 using QuadeNix.Revit.FramingDimensioning.BusinessLogic.Measure;
+using QuadeNix.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Rules;
+using QuadeNix.Revit.InsertExtensions.Model;
+using QuadeNix.Revit.InsertExtensions.Model.Base;
 
 namespace QuadeNix.Examples;
 
@@ -53,5 +58,21 @@ public static class Program
         var precollector = new CutsPrecollectorEmpty();
         precollector.Cuts.Add(new CutInfo());
         Console.WriteLine($"possible cuts: {precollector.CollectPossibleCuts(null, new()).Count}");
+
+        Console.WriteLine("== 006 InsertExtensions");
+        var framing = new Document();
+        var hostWall = framing.Add(new Wall { Location = new LocationCurve(Line.CreateBound(XYZ.Zero, new XYZ(10, 0, 0))) });
+        framing.Add(new Element { Location = new LocationCurve(Line.CreateBound(new XYZ(3, 0, -1), new XYZ(3, 0, 2))) });
+        framing.Add(new Element { Location = new LocationCurve(Line.CreateBound(new XYZ(5, 0, -1), new XYZ(5, 0, 2))) });
+        var finder = new CachedIntersectionFinder(new ElementHost(hostWall), new SDRule(), new DocumentElementSearcher());
+        var wallLine = (Line)((LocationCurve)hostWall.Location).Curve;
+        var studPlanes = new List<Plane> { Plane.CreateByNormalAndOrigin(XYZ.BasisX, new XYZ(3, 0, 0)) };
+        foreach (var found in finder.FindIntersections(wallLine, studPlanes, new List<XYZ> { XYZ.BasisZ }))
+            Console.WriteLine($"element {found.Item1.Id} crosses the wall line at {found.Item4}");
+
+        Console.WriteLine("== 014 CommonControls");
+        var json = JsonDeserializer<Dictionary<string, int>>.Serialize(new Dictionary<string, int> { ["walls"] = 2 });
+        Console.WriteLine($"serialized: {json}, read back: {JsonDeserializer<Dictionary<string, int>>.DeserializeJson(json)["walls"]}");
+        Console.WriteLine($"bad JSON gives: {JsonDeserializer<Dictionary<string, int>>.DeserializeJson("{") == null}");
     }
 }
