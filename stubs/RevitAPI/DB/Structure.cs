@@ -1,7 +1,7 @@
-// Stand-in for the host, Autodesk Revit (Autodesk.Revit.DB.Structure): rebar types and terminations.
+// Stand-in for the host, Autodesk Revit (Autodesk.Revit.DB.Structure): structural kinds of elements, rebar types and terminations.
 namespace Autodesk.Revit.DB.Structure
 {
-    public enum StructuralType { NonStructural, Beam, Brace, Column, Footing }
+    public enum StructuralType { Beam, Column }
     public enum RebarStyle { Standard, StirrupTie }
     public enum RebarTerminationOrientation { Left, Right }
 
