@@ -1,5 +1,4 @@
 using QuadeNix.Common.UI;
-using QuadeNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using System.Windows.Controls;
 
 namespace QuadeNix.Revit.ReinforcementTools.View

@@ -1,7 +1,6 @@
 using QuadeNix.CommonControls.UI.TreeConfiguration.Classes;
 using Ac.Mui;
 using System.Collections.Specialized;
-using QuadeNix.Common.Logger;
 using QuadeNix.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using QuadeNix.LoggingUtility;
 using QuadeNix.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
@@ -10,7 +9,6 @@ using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters;
 using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.Model.Wall;
 using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModel.Wall;
 using QuadeNix.Revit.ReinforcementTools.Services;
-using QuadeNix.Repository;
 using QuadeNix.Wpf.Extensions.ObservableCollections;
 
 namespace QuadeNix.Revit.ReinforcementTools.View.Wall

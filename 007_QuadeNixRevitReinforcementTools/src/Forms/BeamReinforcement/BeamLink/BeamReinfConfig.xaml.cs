@@ -1,5 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
+using QuadeNix.Revit.ReinforcementTools.Forms.WallReinforcement.WallLink;
 
 namespace QuadeNix.Revit.ReinforcementTools.Forms.BeamReinforcement.BeamLink;
 
@@ -44,12 +45,12 @@ public partial class BeamReinfConfig : UserControl
             {
                 // With no DisplayModel selected, the Name access throws and the empty catch drops
                 // it, so nothing is raised.
-                var evnt = new Events.RebarConfigurationSelectedEventArgs(ConfigurationSelectedEvent, this, (comboBox.SelectedItem as Common.Model.DisplayModel).Name);
+                var evnt = new WallLinkData.RebarConfigurationSelectedEventArgs(ConfigurationSelectedEvent, this, (comboBox.SelectedItem as Common.Model.DisplayModel).Name);
                 RaiseEvent(evnt);
             }
         }
         catch { }
     }
 
-    public delegate void ConfigurationSelectedEventHandler(object sender, Events.RebarConfigurationSelectedEventArgs args);
+    public delegate void ConfigurationSelectedEventHandler(object sender, WallLinkData.RebarConfigurationSelectedEventArgs args);
 }

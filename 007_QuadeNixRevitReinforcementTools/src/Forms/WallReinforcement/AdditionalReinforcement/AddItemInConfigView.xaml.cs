@@ -1,5 +1,4 @@
 using QuadeNix.LoggingUtility;
-using QuadeNix.Repository;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,8 +1,5 @@
 using QuadeNix.LoggingUtility;
-using QuadeNix.Repository;
-using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.RebarDimension;
 using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModelHybrid;
-using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModels;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

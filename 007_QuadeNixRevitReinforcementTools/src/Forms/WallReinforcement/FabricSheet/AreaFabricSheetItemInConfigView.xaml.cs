@@ -1,9 +1,6 @@
 using QuadeNix.CommonControls;
 using QuadeNix.LoggingUtility;
-using QuadeNix.Repository;
-using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.RebarDimension;
 using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModelHybrid;
-using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 

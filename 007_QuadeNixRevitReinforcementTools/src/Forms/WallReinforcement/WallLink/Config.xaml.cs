@@ -1,12 +1,9 @@
 using QuadeNix.Common.Model;
 using QuadeNix.CommonControls;
-using QuadeNix.Repository;
 using QuadeNix.Utilities;
 using QuadeNix.Utilities.WebUtils;
-using QuadeNix.Utilities.WPF;
 using QuadeNix.Wpf.Preload;
 using Autodesk.Revit.DB;
-using QuadeNix.Revit.ElementUtils;
 using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModelHybrid;
 using QuadeNix.Revit.ReinforcementTools.RebarHost;
 using QuadeNix.Revit.ReinforcementTools.RebarHost.ViewModelHybrid;
