@@ -1,0 +1,6 @@
+namespace QuadeNix.Microsoft.Xaml.Behaviors.Media
+{
+    public class PlaySoundAction
+    {
+    }
+}

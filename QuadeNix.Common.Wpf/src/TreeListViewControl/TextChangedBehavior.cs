@@ -1,0 +1,6 @@
+namespace QuadeNix.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuadeNix.Wpf.Common.Interfaces
+{
+    public interface IDialogService
+    {
+    }
+}
