@@ -1,0 +1,5 @@
+namespace QuadeNix.Wpf.Styles;
+
+public class DarkTheme : IThemeResources
+{
+}

@@ -1,0 +1,7 @@
+namespace QuadeNix.Wpf.Styles;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}
