@@ -1,6 +1,5 @@
 using QuadeNix.Common.Wpf.ViewModel;
 using QuadeNix.Wpf.Common.Interfaces;
-using Prism.Navigation;
 using Ryan.EncodingConverter;
 
 namespace QuadeNix.HelpWindow

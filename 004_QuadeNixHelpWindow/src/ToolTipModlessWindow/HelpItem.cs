@@ -1,0 +1,9 @@
+namespace QuadeNix.HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// Created by the preloader so that this assembly is loaded before XAML that names it.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}
