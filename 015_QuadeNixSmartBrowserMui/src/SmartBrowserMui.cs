@@ -4,7 +4,6 @@ using System.CodeDom;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
-using System.Windows;
 using System.Windows.Forms;
 
 namespace QuadeNix.SmartBrowser.Mui

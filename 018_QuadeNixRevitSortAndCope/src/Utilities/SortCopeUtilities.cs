@@ -5,7 +5,6 @@ using QuadeNix.ElementUtils;
 using QuadeNix.Revit.SortAndCope.Classes;
 using Ac.Mui;
 using Exception = System.Exception;
-using QuadeNix.Revit.UnitUtilities;
 
 namespace QuadeNix.Revit.SortAndCope.Utilities
 {
