@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Autodesk.Revit.DB;
 using QuadeNix.BimCore.Services.ElementProviders;
@@ -6,8 +7,14 @@ using QuadeNix.ElementExtentions.StorageClasses;
 using QuadeNix.Geometry;
 using QuadeNix.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using QuadeNix.GeometryAnalyzer.Models;
+using QuadeNix.Revit.Extentions.Calculate.Heating;
+using QuadeNix.Revit.Extentions.Common.Controls;
+using QuadeNix.Revit.Extentions.Forms;
 using QuadeNix.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality;
 using QuadeNix.Revit.FramingDimensioning.BusinessLogic.Measure;
+using QuadeNix.Revit.SortAndCope.Utilities;
+using QuadeNix.SmartBrowser.Mui;
+using QuadeNix.SplitExtentions.HelperClasses;
 
 namespace QuadeNix.Examples;
 
@@ -53,5 +60,33 @@ public static class Program
         var precollector = new CutsPrecollectorEmpty();
         precollector.Cuts.Add(new CutInfo());
         Console.WriteLine($"possible cuts: {precollector.CollectPossibleCuts(null, new()).Count}");
+
+        // 005, 015 and 016 read the German texts of their language files beside the program.
+        var uiCulture = CultureInfo.CurrentUICulture;
+        CultureInfo.CurrentUICulture = new CultureInfo("de");
+        Console.WriteLine("== 005 SplitExtentions");
+        Console.WriteLine($"with a text: {new LocalizedAttributeSplitExtensions("mlSplitByLevel", "Split by level", "[", "]").Description}");
+        Console.WriteLine($"without one: {new LocalizedAttributeSplitExtensions("mlSplitByGrid", "Split by grid", "[", "]").Description}");
+
+        Console.WriteLine("== 015 SmartBrowser.Mui");
+        Console.WriteLine($"library's text: {SmartBrowserMui.GetString("mlRefresh", "Refresh")}");
+        Console.WriteLine($"caller's text: {SmartBrowserMui.GetString("mlSelected", new object[] { 4 })}");
+
+        Console.WriteLine("== 016 Revit.Extentions");
+        foreach (var group in new[] { "Identity Data", "Graphics", "Constraints" })
+            Console.WriteLine($"group {group}: {ListViewFieldsTranslation.TranslateGroupField(group)}");
+        CultureInfo.CurrentUICulture = uiCulture;
+        Console.WriteLine($"radiator: {new RadiatorSymbolInfo(new Document().Add(new FamilySymbol()), 1200, 600)}");
+        var failure = new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB);
+        Console.WriteLine($"failure processing: {new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", failure))}");
+
+        Console.WriteLine("== 018 Revit.SortAndCope");
+        var beam = new Document().Add(new FamilyInstance { Pinned = true });
+        beam.AddParameter(new Parameter("Start Extension", StorageType.Double, BuiltInParameter.START_EXTENSION));
+        SortCopeUtilities.SetStartExtension(beam, 0.5);
+        string name = null;
+        double value = 0;
+        SortCopeUtilities.GetStartExtension(beam, ref name, ref value);
+        Console.WriteLine($"{name}: {value}, pinned: {beam.Pinned}");
     }
 }
