@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using QuadeNix.BimCore.Services.ElementProviders;
@@ -17,6 +18,8 @@ using QuadeNix.Revit.FramingDimensioning.BusinessLogic.Measure;
 using QuadeNix.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Rules;
 using QuadeNix.Revit.InsertExtensions.Model;
 using QuadeNix.Revit.InsertExtensions.Model.Base;
+using QuadeNix.Revit.ReinforcementTools.RebarHost;
+using QuadeNix.Revit.ReinforcementTools.ReinforcementCreator.CommonTools;
 using QuadeNix.Revit.SortAndCope.Utilities;
 using QuadeNix.SmartBrowser.Mui;
 using QuadeNix.SplitExtentions.HelperClasses;
@@ -109,5 +112,22 @@ public static class Program
         double value = 0;
         SortCopeUtilities.GetStartExtension(beam, ref name, ref value);
         Console.WriteLine($"{name}: {value}, pinned: {beam.Pinned}");
+
+        Console.WriteLine("== 007 Revit.ReinforcementTools");
+        var sides = new[] { 0, 1, 2, 3 }.Select(side => new List<Curve> { Line.CreateBound(new XYZ(side, 0, 0), new XYZ(side, 0, 1)) }).ToList();
+        var opening = ListCombinator.GetOpeningsOriginalCurves(new() { sides[0] }, new() { sides[1] }, new() { sides[2] }, new() { sides[3] }).Single();
+        Console.WriteLine($"opening curves start at x = {string.Join(", ", opening.Select(c => c.GetEndPoint(0).X))}");
+        var wallDocument = new Document();
+        var wallType = wallDocument.Add(new WallType { FamilyName = "Basic Wall", Name = "Concrete 200" });
+        wallType.SetCompoundStructure(CompoundStructure.CreateSimpleCompoundStructure(new[] { new CompoundStructureLayer(0.2, MaterialFunctionAssignment.Structure) }));
+        var linkedWall = wallDocument.Add(new Wall { WallType = wallType });
+        string linkFile = Path.Combine(Path.GetTempPath(), "QuadeNixWallLinks.xml");
+        var configurationNames = new[] { "Standard wall", "Shear wall" };
+        var linkConfig = new ReinforcementHostTypesConfig(wallDocument, linkFile, configurationNames);
+        var entry = linkConfig.FindInConfig(linkedWall.WallType);
+        entry.LayerInfo[0].SelectedConfiguration = entry.LayerInfo[0].Configurations[1];
+        linkConfig.Persist();
+        var reread = new ReinforcementHostTypesConfig(wallDocument, linkFile, configurationNames).FindInConfig(wallType);
+        Console.WriteLine($"{reread.ReinforcementHostTypeInfo.TypeName}, layer {reread.LayerInfo[0].Function}: {reread.LayerInfo[0].SelectedConfiguration.Name}");
     }
 }

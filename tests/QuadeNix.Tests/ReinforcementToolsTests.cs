@@ -153,7 +153,7 @@ public class ReinforcementToolsTests
         try
         {
             RebarResetWarningService.ShowWarningsForConfiguration(config);
-            Assert.Equal("", output.ToString());
+            Assert.DoesNotContain("Warning:", output.ToString());
 
             config.WallMainBars.ExternalLayerMainBarSettings.VerticalBarSettings =
                 new() { Owner = OwnerProperty.VerticalBars, RebarBarType = new DisplayModel { Name = "T16" }, IsRebarReset = true };

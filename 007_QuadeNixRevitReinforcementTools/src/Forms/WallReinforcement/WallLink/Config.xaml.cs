@@ -2,6 +2,7 @@ using QuadeNix.Common.Model;
 using QuadeNix.CommonControls;
 using QuadeNix.Utilities;
 using QuadeNix.Utilities.WebUtils;
+using AppDomainUtils = QuadeNix.Utilities.AppDomainUtils;
 using QuadeNix.Wpf.Preload;
 using Autodesk.Revit.DB;
 using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModelHybrid;
