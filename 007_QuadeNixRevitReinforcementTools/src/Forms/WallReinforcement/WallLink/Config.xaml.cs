@@ -1,12 +1,10 @@
 using QuadeNix.Common.Model;
 using QuadeNix.CommonControls;
-using QuadeNix.Repository;
 using QuadeNix.Utilities;
 using QuadeNix.Utilities.WebUtils;
-using QuadeNix.Utilities.WPF;
+using AppDomainUtils = QuadeNix.Utilities.AppDomainUtils;
 using QuadeNix.Wpf.Preload;
 using Autodesk.Revit.DB;
-using QuadeNix.Revit.ElementUtils;
 using QuadeNix.Revit.ReinforcementTools.ReinforcementParameters.ViewModelHybrid;
 using QuadeNix.Revit.ReinforcementTools.RebarHost;
 using QuadeNix.Revit.ReinforcementTools.RebarHost.ViewModelHybrid;
