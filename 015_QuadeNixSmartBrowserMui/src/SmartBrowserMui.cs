@@ -4,6 +4,7 @@ using System.CodeDom;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Windows;
 using System.Windows.Forms;
 
 namespace QuadeNix.SmartBrowser.Mui
