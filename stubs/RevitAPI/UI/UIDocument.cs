@@ -18,9 +18,8 @@ namespace Autodesk.Revit.UI.Selection
 {
     public class Selection
     {
-        private ICollection<ElementId> _ids = new List<ElementId>();
+        private readonly List<ElementId> _ids = new List<ElementId>();
 
         public ICollection<ElementId> GetElementIds() => _ids;
-        public void SetElementIds(ICollection<ElementId> ids) => _ids = ids;
     }
 }
