@@ -82,7 +82,8 @@ public class ReinforcementToolsTests
             new CompoundStructureLayer(0.2, MaterialFunctionAssignment.Structure),
         }));
         var symbol = doc.Add(new FamilySymbol { FamilyName = "Rectangular Beam", Name = "300x600" });
-        doc.Add(new FamilyInstance { Symbol = symbol, StructuralType = StructuralType.Column });
+        var columnSymbol = doc.Add(new FamilySymbol { FamilyName = "Rectangular Column", Name = "400x400" });
+        doc.Add(new FamilyInstance { Symbol = columnSymbol, StructuralType = StructuralType.Column });
         beam = doc.Add(new FamilyInstance { Symbol = symbol, StructuralType = StructuralType.Beam });
         return doc;
     }
@@ -101,26 +102,30 @@ public class ReinforcementToolsTests
     }
 
     [Fact]
-    public void PersistWritesTheChosenConfigurationsToItsFile()
+    public void PersistWritesTheChosenConfigurationsToItsFileAndKeepsTheOtherLinks()
     {
         var doc = LinkedDocument(out _, out _);
-        string wallFile = Path.GetTempFileName(), beamFile = Path.GetTempFileName();
+        string wallFile = Path.GetTempFileName(), hostFile = Path.GetTempFileName();
         File.Delete(wallFile);
-        File.Delete(beamFile);
+        File.Delete(hostFile);
         var names = new[] { "A", "B" };
         var walls = new ReinforcementHostTypesConfig(doc, wallFile, names);
-        var beams = new RebarHostTypesConfig(doc, StructuralType.Beam, beamFile, names);
+        var beams = new RebarHostTypesConfig(doc, StructuralType.Beam, hostFile, names);
+        var columns = new RebarHostTypesConfig(doc, StructuralType.Column, hostFile, names);
         var structureLayer = walls.Items[0].LayerInfo[1];
         structureLayer.SelectedConfiguration = structureLayer.Configurations[1];
         beams.Items[0].ConfigInfo.SelectedConfiguration = beams.Items[0].ConfigInfo.Configurations[0];
+        columns.Items[0].ConfigInfo.SelectedConfiguration = columns.Items[0].ConfigInfo.Configurations[1];
 
         walls.Persist();
         beams.Persist();
+        columns.Persist();
 
         var wallLayers = new ReinforcementHostTypesConfig(doc, wallFile, names).Items[0].LayerInfo;
         Assert.Null(wallLayers[0].SelectedConfiguration);
         Assert.Equal("B", wallLayers[1].SelectedConfiguration.Name);
-        Assert.Equal("A", new RebarHostTypesConfig(doc, StructuralType.Beam, beamFile, names).Items[0].ConfigInfo.SelectedConfiguration.Name);
+        Assert.Equal("A", new RebarHostTypesConfig(doc, StructuralType.Beam, hostFile, names).Items[0].ConfigInfo.SelectedConfiguration.Name);
+        Assert.Equal("B", new RebarHostTypesConfig(doc, StructuralType.Column, hostFile, names).Items[0].ConfigInfo.SelectedConfiguration.Name);
     }
 
     [Fact]

@@ -32,12 +32,15 @@ namespace QuadeNix.Revit.ReinforcementTools.RebarHost
         public List<TItem> Items { get; } = new();
 
         /// <summary>
-        /// Saves each layer's chosen configuration to the file that the config was made with.
+        /// Saves each layer's chosen configuration to the file that the config was made with, keeping
+        /// the links already there for the layers that the items do not hold.
         /// </summary>
         public void Persist()
         {
+            var links = Items.SelectMany(GetLinks).ToList();
+            links.AddRange(ReadLinks().Where(saved => !links.Any(link => link.Family == saved.Family && link.Type == saved.Type && link.Layer == saved.Layer)));
             using var stream = File.Create(_fileName);
-            Serializer.Serialize(stream, Items.SelectMany(GetLinks).ToList());
+            Serializer.Serialize(stream, links);
         }
 
         protected abstract IEnumerable<HostLayerLink> GetLinks(TItem item);
