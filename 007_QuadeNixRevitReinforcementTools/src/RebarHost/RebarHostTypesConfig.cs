@@ -18,8 +18,9 @@ namespace QuadeNix.Revit.ReinforcementTools.RebarHost
             var symbols = new FilteredElementCollector(doc).OfClass(typeof(FamilySymbol)).Cast<FamilySymbol>().ToList();
             var hostTypes = new FilteredElementCollector(doc).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>()
                 .Where(instance => instance.StructuralType == structuralType)
-                .Select(instance => instance.Symbol)
-                .Distinct();
+                .Select(instance => instance.Symbol.Id)
+                .Distinct()
+                .Select(doc.GetElement);
             foreach (FamilySymbol hostType in hostTypes)
             {
                 var sections = symbols.Where(symbol => symbol.FamilyName == hostType.FamilyName).Select(symbol => symbol.Name);
