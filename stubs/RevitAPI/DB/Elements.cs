@@ -45,7 +45,6 @@ namespace Autodesk.Revit.DB
         public IEnumerable<Element> Elements => _elements;
 
         public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id == id);
-        public Element GetElement(string uniqueId) => _elements.FirstOrDefault(e => e.UniqueId == uniqueId);
     }
 
     public class FilteredElementCollector : IEnumerable<Element>

@@ -32,20 +32,14 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a, XYZ b) => a.Subtract(b);
         public static XYZ operator -(XYZ a) => a.Negate();
         public static XYZ operator *(XYZ a, double value) => a.Multiply(value);
-        public static XYZ operator *(double value, XYZ a) => a.Multiply(value);
 
         public override string ToString() =>
             string.Format(CultureInfo.InvariantCulture, "({0:0.#########}, {1:0.#########}, {2:0.#########})", X, Y, Z);
     }
 
-    public abstract class GeometryObject
-    {
-    }
-
-    public abstract class Curve : GeometryObject
+    public abstract class Curve
     {
         public abstract XYZ GetEndPoint(int index);
-        public abstract double Length { get; }
         public abstract Curve CreateTransformed(Transform transform);
     }
 
@@ -62,9 +56,7 @@ namespace Autodesk.Revit.DB
             return new Line(start, end);
         }
 
-        public XYZ Origin => _start;
         public XYZ Direction => (_end - _start).Normalize();
-        public override double Length => _start.DistanceTo(_end);
         public override XYZ GetEndPoint(int index) => index switch
         {
             0 => _start,
@@ -75,7 +67,7 @@ namespace Autodesk.Revit.DB
             new Line(transform.OfPoint(_start), transform.OfPoint(_end));
     }
 
-    public class Plane : GeometryObject
+    public class Plane
     {
         private Plane(XYZ normal, XYZ origin) { Normal = normal.Normalize(); Origin = origin; }
 
@@ -96,10 +88,10 @@ namespace Autodesk.Revit.DB
 
         public static Transform CreateTranslation(XYZ vector) => new Transform(vector, XYZ.BasisX, XYZ.BasisY, XYZ.BasisZ);
 
-        public XYZ Origin { get; set; }
-        public XYZ BasisX { get; set; }
-        public XYZ BasisY { get; set; }
-        public XYZ BasisZ { get; set; }
+        public XYZ Origin { get; }
+        public XYZ BasisX { get; }
+        public XYZ BasisY { get; }
+        public XYZ BasisZ { get; }
 
         public XYZ OfVector(XYZ v) => BasisX * v.X + BasisY * v.Y + BasisZ * v.Z;
         public XYZ OfPoint(XYZ p) => Origin + OfVector(p);
