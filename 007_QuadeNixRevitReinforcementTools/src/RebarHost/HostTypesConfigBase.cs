@@ -38,7 +38,7 @@ namespace QuadeNix.Revit.ReinforcementTools.RebarHost
         public void Persist()
         {
             var links = Items.SelectMany(GetLinks).ToList();
-            links.AddRange(ReadLinks().Where(saved => !links.Any(link => link.Family == saved.Family && link.Type == saved.Type && link.Layer == saved.Layer)));
+            links.AddRange(ReadLinks().Where(saved => !links.Any(link => link.Family == saved.Family && link.Type == saved.Type && link.Layer == saved.Layer)).ToList());
             using var stream = File.Create(_fileName);
             Serializer.Serialize(stream, links);
         }
