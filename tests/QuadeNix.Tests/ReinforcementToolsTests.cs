@@ -57,19 +57,24 @@ public class ReinforcementToolsTests
     }
 
     [Fact]
-    public void TempMirrorsAddedAndRemovedItemsIntoTheConfig()
+    public void TempMirrorsEveryChangeOfTheWatchedCollectionIntoTheConfig()
     {
         var config = new CustomConfigBaseBase();
         var watched = new ObservableCollection<CustomJoinItemWithType>();
         watched.CollectionChanged += new WallReinforcementTreeWindowVm.Temp(config).CollectionChanged;
-        CustomJoinItemWithType first = new(), second = new(), third = new();
+        CustomJoinItemWithType first = new(), second = new(), third = new(), fourth = new();
 
         watched.Add(first);
         watched.Add(second);
         watched.Add(third);
         watched.RemoveAt(1);
+        watched.Insert(0, second);
+        watched.Move(0, 2);
+        watched[1] = fourth;
 
-        Assert.Equal(new[] { first, third }, config.Items.Select(item => item.Item));
+        Assert.Equal(new[] { first, fourth, second }, config.Items.Select(item => item.Item));
+        watched.Clear();
+        Assert.Empty(config.Items);
     }
 
     private static Document LinkedDocument(out WallType wallType, out FamilyInstance beam)

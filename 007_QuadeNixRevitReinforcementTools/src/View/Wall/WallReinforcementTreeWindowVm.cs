@@ -1,5 +1,6 @@
 using QuadeNix.CommonControls.UI.TreeConfiguration.Classes;
 using Ac.Mui;
+using System.Collections;
 using System.Collections.Specialized;
 using QuadeNix.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using QuadeNix.LoggingUtility;
@@ -365,20 +366,21 @@ namespace QuadeNix.Revit.ReinforcementTools.View.Wall
             }
 
             /// <summary>
-            /// Only Add and Remove are handled; any other action leaves _from.Items unchanged, so
-            /// the two lists can drift apart after a Replace, Move or Reset.
+            /// Keeps _from.Items in the order of the watched collection through every action, so
+            /// index-based changes hit the matching items.
             /// </summary>
             public void CollectionChanged(object sender,NotifyCollectionChangedEventArgs e)
             {
                switch(e.Action)
                {
                    case NotifyCollectionChangedAction.Add:
+                       int index = e.NewStartingIndex;
                        foreach (object item in e.NewItems)
                        {
                            // Each added item is wrapped after an `as` cast to
                            // CustomJoinItemWithType, so an item of another type is passed on as
                            // null.
-                           _from.Items.Add(new CustomItemInConfig(item as CustomJoinItemWithType));
+                           _from.Items.Insert(index++, new CustomItemInConfig(item as CustomJoinItemWithType));
                        }
 
                        break;
@@ -390,6 +392,26 @@ namespace QuadeNix.Revit.ReinforcementTools.View.Wall
                            // Items keeping the same order as the watched collection.
                            _from.Items.RemoveAt(e.OldStartingIndex);
 
+                       }
+
+                       break;
+                   case NotifyCollectionChangedAction.Replace:
+                       for (int i = 0; i < e.NewItems.Count; i++)
+                       {
+                           _from.Items[e.NewStartingIndex + i] = new CustomItemInConfig(e.NewItems[i] as CustomJoinItemWithType);
+                       }
+
+                       break;
+                   case NotifyCollectionChangedAction.Move:
+                       var moved = _from.Items.GetRange(e.OldStartingIndex, e.OldItems.Count);
+                       _from.Items.RemoveRange(e.OldStartingIndex, moved.Count);
+                       _from.Items.InsertRange(e.NewStartingIndex, moved);
+                       break;
+                   case NotifyCollectionChangedAction.Reset:
+                       _from.Items.Clear();
+                       foreach (object item in (IEnumerable)sender)
+                       {
+                           _from.Items.Add(new CustomItemInConfig(item as CustomJoinItemWithType));
                        }
 
                        break;
