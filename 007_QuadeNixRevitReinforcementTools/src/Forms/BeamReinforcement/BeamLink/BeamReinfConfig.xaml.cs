@@ -33,23 +33,23 @@ public partial class BeamReinfConfig : UserControl
     }
     /// <summary>
     /// Wired to DropDownClosed, so it fires on every close, even when the selection is unchanged.
+    /// An exception of a handler up the tree reaches the caller.
     /// </summary>
     private void HandleConfigurationSelection(object sender, System.EventArgs eventArgs)
     {
-        try
-        {
-            var comboBox = sender as ComboBox;
+        var comboBox = sender as ComboBox;
 
-            // Raises only when the combo box's DataContext is a RebarHostConfigVM.
-            if (comboBox is not null && comboBox.DataContext is RebarHost.ViewModel.RebarHostConfigVM configVM)
+        // Raises only when the combo box's DataContext is a RebarHostConfigVM.
+        if (comboBox is not null && comboBox.DataContext is RebarHost.ViewModel.RebarHostConfigVM configVM)
+        {
+            // With no DisplayModel selected there is no configuration to report, so nothing is raised.
+            if (comboBox.SelectedItem is not Common.Model.DisplayModel selected)
             {
-                // With no DisplayModel selected, the Name access throws and the empty catch drops
-                // it, so nothing is raised.
-                var evnt = new WallLinkData.RebarConfigurationSelectedEventArgs(ConfigurationSelectedEvent, this, (comboBox.SelectedItem as Common.Model.DisplayModel).Name);
-                RaiseEvent(evnt);
+                return;
             }
+            var evnt = new WallLinkData.RebarConfigurationSelectedEventArgs(ConfigurationSelectedEvent, this, selected.Name);
+            RaiseEvent(evnt);
         }
-        catch { }
     }
 
     public delegate void ConfigurationSelectedEventHandler(object sender, WallLinkData.RebarConfigurationSelectedEventArgs args);
