@@ -20,8 +20,8 @@ namespace QuadeNix.Revit.ReinforcementTools.Forms.AdditionalReinforcement
         }
 
         /// <summary>
-        /// Headers are 1-based, so index 0 shows "1". Both grids share this handler, but the loop
-        /// renumbers only dg; the second grid's rows get numbers only as each loads.
+        /// Headers are 1-based, so index 0 shows "1". Both grids share this handler, and the loop
+        /// renumbers the grid that raised it.
         /// </summary>
         private void DataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
         {
@@ -32,11 +32,12 @@ namespace QuadeNix.Revit.ReinforcementTools.Forms.AdditionalReinforcement
 
             try
             {
-                for (int i = 0; i < dg.Items.Count; i++)
+                var grid = (DataGrid)sender;
+                for (int i = 0; i < grid.Items.Count; i++)
                 {
 
                     // Rows not generated yet return null and are skipped.
-                    DataGridRow dgh = dg.ItemContainerGenerator.ContainerFromIndex(i) as DataGridRow;
+                    DataGridRow dgh = grid.ItemContainerGenerator.ContainerFromIndex(i) as DataGridRow;
                     if (dgh != null)
                     {
                         dgh.Header = (dgh.GetIndex() + 1).ToString();

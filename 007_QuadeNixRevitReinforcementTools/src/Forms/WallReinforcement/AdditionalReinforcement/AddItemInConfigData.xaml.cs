@@ -27,18 +27,19 @@ namespace QuadeNix.Revit.ReinforcementTools.Forms.WallReinforcement.AdditionalRe
         }
 
         /// <summary>
-        /// Both grids in the XAML use this handler. The raising row is numbered from 1, but the
-        /// loop renumbers only dg's realized rows after indices shift.
+        /// Both grids in the XAML use this handler. The raising row is numbered from 1, and the
+        /// loop renumbers the realized rows of the grid that raised it after indices shift.
         /// </summary>
         private void DataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
         {
             e.Row.Header = (e.Row.GetIndex() + 1).ToString();
             try
             {
-                for (int itemCount = 0; itemCount < this.dg.Items.Count; itemCount++)
+                var grid = (DataGrid)sender;
+                for (int itemCount = 0; itemCount < grid.Items.Count; itemCount++)
                 {
                     // Null for rows not yet generated, which get numbered on load.
-                    var _dataGridRow = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(itemCount);
+                    var _dataGridRow = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(itemCount);
                     if (_dataGridRow != default)
                     {
                         _dataGridRow.Header = (_dataGridRow.GetIndex() + 1).ToString();
