@@ -44,7 +44,7 @@ namespace QuadeNix.Revit.ReinforcementTools.View.Wall
             {
                 // Reset warnings are shown only when a different configuration is loaded, so
                 // switching pages or reopening the same configuration does not repeat them.
-                GetObjectRebarTypes(_reinfConfigVM);
+                ShowRebarResetWarnings(_reinfConfigVM);
             }
            
             InitTabs();
@@ -251,13 +251,13 @@ namespace QuadeNix.Revit.ReinforcementTools.View.Wall
             #region L CONNECTION
             // All four corner tabs, and the T connection tab further down, use the
             // WallLConnectionTab view and differ only in the settings passed as Data.
-            TreeWindowTabs l_outerConfigurationTab = new TreeWindowTabs(@Localization.GetString("labelLOuter", "L - Outer Corner"), nameof(WallLConnectionTab) )
+            TreeWindowTabs l_outerConfigurationTab = new TreeWindowTabs(Localization.GetString("labelLOuter", "L - Outer Corner"), nameof(WallLConnectionTab) )
                 { Data = _reinfConfigVM.WallConnections.LConnectionSettings.LOuter };
-            TreeWindowTabs bOuterConfigurationTab = new TreeWindowTabs(@Localization.GetString("labelBOuter", "B - Outer Corner"), nameof(WallLConnectionTab))
+            TreeWindowTabs bOuterConfigurationTab = new TreeWindowTabs(Localization.GetString("labelBOuter", "B - Outer Corner"), nameof(WallLConnectionTab))
                 { Data = _reinfConfigVM.WallConnections.LConnectionSettings.BOuter };
-            TreeWindowTabs l_innerConfigurationTab = new TreeWindowTabs(@Localization.GetString("labelLInner", "L - Inner Corner"), nameof(WallLConnectionTab))
+            TreeWindowTabs l_innerConfigurationTab = new TreeWindowTabs(Localization.GetString("labelLInner", "L - Inner Corner"), nameof(WallLConnectionTab))
                 { Data = _reinfConfigVM.WallConnections.LConnectionSettings.LInner };
-            TreeWindowTabs bInnerConfigurationTab = new TreeWindowTabs(@Localization.GetString("labelBInner", "B - Inner Corner"), nameof(WallLConnectionTab))
+            TreeWindowTabs bInnerConfigurationTab = new TreeWindowTabs(Localization.GetString("labelBInner", "B - Inner Corner"), nameof(WallLConnectionTab))
                 { Data = _reinfConfigVM.WallConnections.LConnectionSettings.BInner };
             string lConnectionsName = Localization.GetString("labelLConnection", "L connection");
             var lConnectionProviders = new ObservableCollectionEx<ITreeViewTabProvider>()
@@ -273,16 +273,16 @@ namespace QuadeNix.Revit.ReinforcementTools.View.Wall
                 ImageResourceName = @"pack://application:,,,/QuadeNix.Revit.ReinforcementTools;component\Resources\Icon_LConnection.png",
             };
 
-            TreeWindowTabs TConnectionConfigurationTab = new TreeWindowTabs(@Localization.GetString("labelTConnection", "T Connection"), nameof(WallLConnectionTab) )
+            TreeWindowTabs TConnectionConfigurationTab = new TreeWindowTabs(Localization.GetString("labelTConnection", "T Connection"), nameof(WallLConnectionTab) )
                 { Data = _reinfConfigVM.WallConnections.TConnectionSettings.SideSettings }; 
-            string TConncetionsName = Localization.GetString("labelTConnection", "T connection");
-            var TConncetionProviders = new ObservableCollectionEx<ITreeViewTabProvider>()
+            string TConnectionsName = Localization.GetString("labelTConnection", "T connection");
+            var TConnectionProviders = new ObservableCollectionEx<ITreeViewTabProvider>()
             {
                 TConnectionConfigurationTab,
             };
             // Unlike the other nodes, this node also carries Data, the whole T connection
             // settings, while its single tab holds only SideSettings.
-            TreeViewNodeProvider TConnectionVm = new TreeViewNodeProvider(TConncetionsName, TConncetionProviders, "T connection")
+            TreeViewNodeProvider TConnectionVm = new TreeViewNodeProvider(TConnectionsName, TConnectionProviders, "T connection")
             {
                 ImageResourceName = @"pack://application:,,,/QuadeNix.Revit.ReinforcementTools;component\Resources\Icon_TConnection.png",
                 Data = _reinfConfigVM.WallConnections.TConnectionSettings
@@ -345,9 +345,9 @@ namespace QuadeNix.Revit.ReinforcementTools.View.Wall
         /// Shows the reset warnings for the given configuration view model. It is called from the
         /// constructor only when a new configuration is loaded.
         /// </summary>
-        private static void GetObjectRebarTypes(object propValue)
+        private static void ShowRebarResetWarnings(object configuration)
         {
-            RebarResetWarningService.ShowWarningsForConfiguration(propValue);
+            RebarResetWarningService.ShowWarningsForConfiguration(configuration);
         }
 
 

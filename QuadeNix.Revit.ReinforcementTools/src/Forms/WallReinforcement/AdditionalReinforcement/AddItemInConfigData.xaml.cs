@@ -36,13 +36,13 @@ namespace QuadeNix.Revit.ReinforcementTools.Forms.WallReinforcement.AdditionalRe
             try
             {
                 var grid = (DataGrid)sender;
-                for (int itemCount = 0; itemCount < grid.Items.Count; itemCount++)
+                for (int index = 0; index < grid.Items.Count; index++)
                 {
                     // Null for rows not yet generated, which get numbered on load.
-                    var _dataGridRow = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(itemCount);
-                    if (_dataGridRow != default)
+                    var dataGridRow = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(index);
+                    if (dataGridRow != default)
                     {
-                        _dataGridRow.Header = (_dataGridRow.GetIndex() + 1).ToString();
+                        dataGridRow.Header = (dataGridRow.GetIndex() + 1).ToString();
                     }
 
                 }

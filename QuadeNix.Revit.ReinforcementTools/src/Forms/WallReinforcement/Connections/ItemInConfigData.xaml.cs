@@ -36,13 +36,13 @@ namespace QuadeNix.Revit.ReinforcementTools.Forms.WallReinforcement.Connections
             e.Row.Header = (e.Row.GetIndex() + 1).ToString();
             try
             {
-                for (int itemCount = 0; itemCount < this.dg.Items.Count; itemCount++)
+                for (int index = 0; index < this.dg.Items.Count; index++)
                 {
                     // Unrealized rows return null here and get their number when they load.
-                    var _dataGridRow = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(itemCount);
-                    if (_dataGridRow != default)
+                    var dataGridRow = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(index);
+                    if (dataGridRow != default)
                     {
-                        _dataGridRow.Header = (_dataGridRow.GetIndex() + 1).ToString();
+                        dataGridRow.Header = (dataGridRow.GetIndex() + 1).ToString();
                     }
 
                 }

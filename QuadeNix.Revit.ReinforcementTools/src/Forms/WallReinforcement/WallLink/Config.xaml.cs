@@ -86,7 +86,7 @@ namespace QuadeNix.Revit.ReinforcementTools.Forms.WallReinforcement.WallLink
 
         private void HelpExecuted(object sender, ExecutedRoutedEventArgs e)
         {
-            HttpLinkLauncher.OpenLink($"{AppDomainUtils.ConfigAppDomain.GetHelpUrl("")}");
+            HttpLinkLauncher.OpenLink(AppDomainUtils.ConfigAppDomain.GetHelpUrl(""));
         }
 
     }
