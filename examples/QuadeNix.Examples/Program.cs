@@ -102,7 +102,7 @@ public static class Program
         CultureInfo.CurrentUICulture = uiCulture;
         Console.WriteLine($"radiator: {new RadiatorSymbolInfo(new Document().Add(new FamilySymbol()), 1200, 600)}");
         var failure = new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB);
-        Console.WriteLine($"failure processing: {new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", failure))}");
+        Console.WriteLine($"failure processing: {new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(failure))}");
 
         Console.WriteLine("== 018 Revit.SortAndCope");
         var beam = new Document().Add(new FamilyInstance { Pinned = true });

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
@@ -11,11 +10,7 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public  FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        var failResol = new List<FailureResolutionType>();
-        var failMsgs = new List<FailureMessageAccessor>();
-
         var failures = failuresAccessor.GetFailureMessages();
-        var transName = failuresAccessor.GetTransactionName();
 
         foreach (var f in failures)
         {
