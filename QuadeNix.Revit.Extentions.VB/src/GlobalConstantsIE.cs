@@ -51,8 +51,6 @@ namespace QuadeNix.Revit.Extentions.VB
 
         internal static bool IsSmartHangers = false;
         /// <summary>
-        /// Five entries repeat the values of the *_RuleParameterName constants above as literals,
-        /// so renaming one of those constants needs the matching entry changed too.
         /// IntersectionMaxDistance has no entry here. The list is static and mutable, so any change
         /// made to it is seen by every caller.
         /// </summary>
@@ -64,11 +62,11 @@ namespace QuadeNix.Revit.Extentions.VB
             "SEExtension",
             "SEExtensionOption",
             "Offset",
-            "ConnectionType",
-            "ConnectionDirection",
-            "Connect2Category",
-            "IntersectionCategory",
-            "IntersectionFamilyType",
+            ConnectionType_RuleParameterName,
+            ConnectionDirection_RuleParameterName,
+            Connect2Category_RuleParameterName,
+            IntersectionCategory_RuleParameterName,
+            IntersectionFamilyType_RuleParameterName,
         };
     }
 }
